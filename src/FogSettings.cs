@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class FogSettings : MonoBehaviour
+{
+	// Use this for initialization
+	void Start () {
+	
+		// Only High halves the fog; every other preset falls to the denser default.
+		Quality.Preset q = Quality.setting;
+		switch (q){
+		case Quality.Preset.High:
+			RenderSettings.fogDensity = 0.025f;
+			break;
+		
+		default:
+			RenderSettings.fogDensity = 0.05f;
+			break;
+		}
+	}
+}

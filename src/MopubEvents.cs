@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty; has no behaviour of its own.
+/// </summary>
+public class MoPubEvents : MonoBehaviour {}
