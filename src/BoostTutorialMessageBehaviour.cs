@@ -64,10 +64,10 @@ public class BoostTutorialMessageBehaviour : ObstacleBehaviour
         {
             playerInside = false;
 
-            // msg is cleared before the stop event is built, so the StopTutorialMessageEvent
-            // always receives null.
-            msg = null;
+            // The stop event carries the message being stopped, so msg is cleared only after it is
+            // built.
             GlobalEvents.Invoke(new StopTutorialMessageEvent(msg));
+            msg = null;
         }
     }
 

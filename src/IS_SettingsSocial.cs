@@ -35,6 +35,8 @@ public class IS_SettingsSocial : SettingsScreen
 	/// a null delegate.
 	/// </summary>
 	private Action onButtonClicked = ()=> {};
+
+	private Social.SocialPlatform platform = new Social.FacebookPlatform();
 	
 	public override void Initialize()
 	{
@@ -61,6 +63,14 @@ public class IS_SettingsSocial : SettingsScreen
 	
 	private void SetLoggedOnStatus()
 	{
+		if (platform.LoggedIn)
+		{
+			ShowLoggedOn(platform.User);
+		}
+		else
+		{
+			ShowLoggedOff();
+		}
 	}
 	
 	private void ShowLoggedOn(Social.Person current)
@@ -88,11 +98,13 @@ public class IS_SettingsSocial : SettingsScreen
 	
 	private void LogOn()
 	{
+		platform.Login();
 		SetLoggedOnStatus();
 	}
 	
 	private void LogOff()
 	{
+		platform.Logout();
 		SetLoggedOnStatus();
 	}
 }

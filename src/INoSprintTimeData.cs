@@ -1,0 +1,4 @@
+public interface INoSprintTimeData
+{
+    bool useNoSprintTiming { get; }
+}

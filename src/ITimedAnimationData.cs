@@ -1,0 +1,4 @@
+public interface ITimedAnimationData
+{
+    float animationStartTime { get; }
+}

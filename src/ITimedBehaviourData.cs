@@ -1,0 +1,6 @@
+public interface ITimedBehaviourData
+{
+    bool timeDistanceAvailable { get; }
+    float playerTimeDistance { get; }
+    float playerTimeDistanceWithoutSprint { get; }
+}

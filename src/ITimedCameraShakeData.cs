@@ -1,0 +1,4 @@
+public interface ITimedCameraShakeData
+{
+    float cameraShakeStartTime { get; }
+}

@@ -1,0 +1,5 @@
+public interface ITutorialMessageData
+{
+    string tutorialMessage { get; }
+    int tutorialArrow { get; }
+}

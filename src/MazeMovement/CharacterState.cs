@@ -1,0 +1,9 @@
+namespace MazeMovement
+{
+    public enum CharacterState
+    {
+        running,
+        sliding,
+        tubeSliding
+    }
+}

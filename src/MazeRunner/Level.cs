@@ -1,0 +1,10 @@
+namespace MazeRunner
+{
+    public class Level
+    {
+        /// <summary>
+        /// Names the level in save keys.
+        /// </summary>
+        public string identifier;
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class NavigationMesh
+{
+    public Vector3 playerPosition;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class NavigationPolygon
+{
+    public Vector3 playerPosition;
+}

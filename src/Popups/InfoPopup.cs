@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Popups {
+	/// <summary>
+	/// A popup that only tells the player something.
+	/// </summary>
+	public class InfoPopup : MonoBehaviour {
+	}
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Takes down the tutorial message that it carries.
+/// </summary>
+public class StopTutorialMessageEvent
+{
+    public readonly TutorialMessageEvent message;
+
+    public StopTutorialMessageEvent(TutorialMessageEvent message)
+    {
+        this.message = message;
+    }
+}
