@@ -9,8 +9,8 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
 
         /// <summary>
-        /// A folder of this machine's user; the host may point it elsewhere.
+        /// A folder of this machine's user, there from the start as Unity's is; the host may point it elsewhere.
         /// </summary>
-        public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "runner");
+        public static string persistentDataPath = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "runner")).FullName;
     }
 }
