@@ -56,7 +56,7 @@ public class AdColonyAdaptor : IAdInterface, IV4VCInterface
     public void PlayVideoForCurrency(V4VCCallback v)
     {
         v4vcCallback = v;
-        if(IsAvailable){
+        if(IsV4VCAvailable){
 #if !ADCOLONY_FORCED_OFF
             Debug.Log("[ADCOLONY] Offering v4vc "+ Configuration.AdColonyZoneId);
             AdColony.OfferV4VC(true, Configuration.AdColonyZoneId);

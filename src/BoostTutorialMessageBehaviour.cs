@@ -58,16 +58,18 @@ public class BoostTutorialMessageBehaviour : ObstacleBehaviour
 
     void OnTriggerExit(Collider c)
     {
-        // Leaving only counts once a message was shown; without a sprint inside the trigger,
-        // playerInside stays true.
-        if (msg != null && c.gameObject.layer == LayerMask.NameToLayer("Player"))
+        // Leaving always ends the player's stay; a stop event follows only once a message was shown.
+        if (c.gameObject.layer == LayerMask.NameToLayer("Player"))
         {
             playerInside = false;
 
             // The stop event carries the message being stopped, so msg is cleared only after it is
             // built.
-            GlobalEvents.Invoke(new StopTutorialMessageEvent(msg));
-            msg = null;
+            if (msg != null)
+            {
+                GlobalEvents.Invoke(new StopTutorialMessageEvent(msg));
+                msg = null;
+            }
         }
     }
 

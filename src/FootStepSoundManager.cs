@@ -17,7 +17,7 @@ public class FootStepSoundManager : MonoBehaviour
 
     [SerializeField] FootStepRayCastSystem footStepSystem;
     [SerializeField] List<CharacterState> disableStates = new List<CharacterState>(new CharacterState[] { CharacterState.sliding, CharacterState.tubeSliding });
-    void Start()
+    void OnEnable()
     {
         if (characterStateProvider != null)
         {

@@ -25,6 +25,10 @@ public class FootStepTests : SceneTest
         sound.SetActive(false);
         log += steps.enabled ? "on " : "off ";
         steps.ReleaseDisable(this);
-        Assert.Equal("off off on off off on", log + (steps.enabled ? "on" : "off"));
+        log += steps.enabled ? "on " : "off ";
+        sound.SetActive(true);
+        provider.state = CharacterState.running;
+        provider.state = CharacterState.sliding;
+        Assert.Equal("off off on off off on off", log + (steps.enabled ? "on" : "off"));
     }
 }

@@ -89,6 +89,8 @@ public class ObstacleTests : SceneTest
         GlobalEvents.Subscribe<TutorialMessageEvent>(Record);
         GlobalEvents.Subscribe<StopTutorialMessageEvent>(Record);
         Collider player = Body("Runner", LayerMask.NameToLayer("Player"));
+        go.SendMessage("OnTriggerEnter", player);
+        go.SendMessage("OnTriggerExit", player);
         GlobalEvents.Invoke(new RunnerSprintEvent());
         go.SendMessage("OnTriggerEnter", Body("Coin", 0));
         GlobalEvents.Invoke(new RunnerSprintEvent());
