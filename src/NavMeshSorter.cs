@@ -23,9 +23,9 @@ internal class NavMeshSorter : IComparer<NavigationMesh>
         {
             // Squared distance keeps the nearest-first order of true distance without a square
             // root, e.g. 9 < 16 as 3 < 4.
-            float disSx = Vector3.SqrMagnitude(x.playerPosition - position);
-            float disSy = Vector3.SqrMagnitude(y.playerPosition - position);
-            return disSx.CompareTo(disSy);
+            float sqrDistanceX = Vector3.SqrMagnitude(x.playerPosition - position);
+            float sqrDistanceY = Vector3.SqrMagnitude(y.playerPosition - position);
+            return sqrDistanceX.CompareTo(sqrDistanceY);
         }
         return 0;
     }

@@ -24,9 +24,9 @@ internal class NavPolySorter : IComparer<NavigationPolygon>
         {
             // Squared distances order like real ones: offsets 3 and 4 give 9 and 16, nearest
             // first.
-            float disSx = Vector3.SqrMagnitude(x.playerPosition - position);
-            float disSy = Vector3.SqrMagnitude(y.playerPosition - position);
-            return disSx.CompareTo(disSy);
+            float sqrDistanceX = Vector3.SqrMagnitude(x.playerPosition - position);
+            float sqrDistanceY = Vector3.SqrMagnitude(y.playerPosition - position);
+            return sqrDistanceX.CompareTo(sqrDistanceY);
         }
         return 0;
     }

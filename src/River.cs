@@ -21,8 +21,8 @@ public class River : MonoBehaviour
 		normal = Vector3.Normalize(normal);
 		Vector3 forward = Vector3.Normalize(tangent);
 		// tangent.w flips the side axis for mirrored tangent frames.
-		Vector3 targentDirection = Vector3.Cross(normal, forward).normalized*tangent.w;
+		Vector3 tangentDirection = Vector3.Cross(normal, forward).normalized*tangent.w;
 		
-		return offset.x*targentDirection + offset.y*normal + offset.z*forward;
+		return offset.x*tangentDirection + offset.y*normal + offset.z*forward;
 	}
 }
