@@ -74,8 +74,7 @@ public class AdColonyAdaptor : IAdInterface, IV4VCInterface
         
         string zone = zoneIds[(int)type];
 
-        bool ok = AdColony.ShowVideoAd(zone);
-        return ok;
+        return AdColony.ShowVideoAd(zone);
     }
 
     private void OnVideoFinished(bool ad_was_shown)

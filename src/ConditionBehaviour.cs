@@ -8,9 +8,7 @@ public abstract class ConditionBehaviour : MonoBehaviour {
 		bool met = IsMet();
 		
 		// Invert is applied after the subclass result, so it also flips nested And and Or groups.
-		bool result = invert ? !met : met;
-
-		return result;
+		return invert ? !met : met;
 	}
 
 	protected abstract bool IsMet();

@@ -6,8 +6,7 @@ public class FogSettings : MonoBehaviour
 	void Start () {
 	
 		// Only High halves the fog; every other preset falls to the denser default.
-		Quality.Preset q = Quality.setting;
-		switch (q){
+		switch (Quality.setting){
 		case Quality.Preset.High:
 			RenderSettings.fogDensity = 0.025f;
 			break;

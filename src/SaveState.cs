@@ -59,7 +59,6 @@ public static class SaveState {
 		string key = GetUserKey(userID, levelData.level.identifier);
 		Hashtable data = levelData.ToHashtable();
 		SaveImplementation.Set(key, data);
-		return;
 	}
 
 	/// <summary>

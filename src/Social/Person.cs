@@ -33,7 +33,7 @@ namespace Social
         /// </summary>
         public static Person Create(SocialPlatformType platform, string socialId, string name, string firstName, string picture)
         {
-            Person Person = new Person
+            return new Person
             {
                 platform = platform,
                 socialId = socialId,
@@ -41,7 +41,6 @@ namespace Social
                 firstName = firstName,
                 pictureUrl = picture
             };
-            return Person;
         }
     }
 
